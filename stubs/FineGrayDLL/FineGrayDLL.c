@@ -58,9 +58,10 @@ static double det3(const double *a, const double *b, const double *c)
 /* Scales s of the three channels (XYZ columns) that mix to chromaticity x, y at unit Lum. */
 static int channel_scales(double cols[3][3], double x, double y, double *s)
 {
+    if (y <= 0) return 0;
     double t[3] = { x / y, 1, (1 - x - y) / y };
     double d = det3(cols[0], cols[1], cols[2]);
-    if (y <= 0 || d == 0) return 0;
+    if (d == 0) return 0;
     s[0] = det3(t, cols[1], cols[2]) / d;
     s[1] = det3(cols[0], t, cols[2]) / d;
     s[2] = det3(cols[0], cols[1], t) / d;
