@@ -26,25 +26,21 @@ namespace Common.ImageQuality.Tests
         }
 
         [Fact]
-        public void GamutCopiesShareTheirPartsAsDocumented()
+        public void GamutCopiesAreDeepAndKeepIsOpen()
         {
             var white = new OneColorPoint { Lum = 100, X = 0.3127, Y = 0.329 };
             var gamut = new ColorGamut { WhitePoint = white, Name = "D65" };
             var info = new LEDColorGamutInfo { IsOpen = true, LEDColorGamnut = gamut, Time = "t", Version = "1" };
 
             var clone = info.Clone();
-            Assert.Same(gamut, clone.LEDColorGamnut);
-            Assert.False(clone.IsOpen);
+            clone.LEDColorGamnut.WhitePoint.Lum = 50;
+            Assert.Equal(100, white.Lum);
+            Assert.True(clone.IsOpen);
             Assert.Equal("1", clone.Version);
-            Assert.Same(white, gamut.Clone().WhitePoint);
-
-            var whiteCopy = white.Clone();
-            white.Lum = 1;
-            Assert.Equal(100, whiteCopy.Lum);
         }
 
         [Fact]
-        public void CollectInfoCloneSharesDataButNotConfig()
+        public void CollectInfoCloneSharesDataAndConfig()
         {
             var info = new ImageEngineCollectInfo
             {
@@ -57,7 +53,7 @@ namespace Common.ImageQuality.Tests
             Assert.Same(info.ColorGamutInfo, clone.ColorGamutInfo);
             Assert.Same(info.FineGrayInfo, clone.FineGrayInfo);
             Assert.Same(info.LEDBrightInfo, clone.LEDBrightInfo);
-            Assert.Null(clone.ImageQualityConfig);
+            Assert.Same(info.ImageQualityConfig, clone.ImageQualityConfig);
         }
 
         [Fact]

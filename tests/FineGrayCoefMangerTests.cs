@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using Common.ImageQuality.CommonData;
 using Xunit;
@@ -48,6 +49,23 @@ namespace Common.ImageQuality.Tests
             Assert.Same(coefficients, info.RGrayCoeffs);
             info = Measured();
             Assert.False(FineGrayCoefManger.GetFineGrayCoef(ref info, new int[0]));
+        }
+
+        [Fact]
+        public void FineGrayCoefReportsAnUnreadableIndexFile()
+        {
+            var index = Path.Combine(AppContext.BaseDirectory, "GrayGamma", "LUT_INDEX.txt");
+            File.Move(index, index + ".moved");
+            try
+            {
+                var info = Measured();
+                var error = Assert.Throws<InvalidDataException>(() => FineGrayCoefManger.GetFineGrayCoef(ref info, Grays));
+                Assert.IsType<FileNotFoundException>(error.InnerException);
+            }
+            finally
+            {
+                File.Move(index + ".moved", index);
+            }
         }
 
         [Fact]

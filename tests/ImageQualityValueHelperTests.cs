@@ -41,6 +41,8 @@ namespace Common.ImageQuality.Tests
             var noGamut = Image(700, 850);
             noGamut.ColorGamutInfo = null;
             Assert.False(ImageQualityValueHelper.ImageLuminanceIllegal(noGamut));
+            noGamut.ColorGamutInfo = new LEDColorGamutInfo();
+            Assert.False(ImageQualityValueHelper.ImageLuminanceIllegal(noGamut));
         }
     }
 }

@@ -15,13 +15,6 @@ namespace Common.ImageQuality.CommonData
         public LEDFineGrayInfo FineGrayInfo { get; set; }
 
         /// <summary>
-        /// Luminance targets per channel.
-        /// </summary>
-        public double[] Red_Lum_Target { get; set; }
-        public double[] Green_Lum_Target { get; set; }
-        public double[] Blue_Lum_Target { get; set; }
-
-        /// <summary>
         /// 白场测量数据
         /// </summary>
         public List<MeasureInfo> WhiteData { get; set; }

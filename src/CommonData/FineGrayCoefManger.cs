@@ -67,7 +67,7 @@ namespace Common.ImageQuality.CommonData
             int[] grayScales = grayArray;
 
             // The arrays are pinned so the native code gets stable addresses. Taking &array[0]
-            // throws if lutIndex is null (unreadable file) or empty.
+            // throws if lutIndex is empty.
             fixed (int* grayScalesPoint = &grayScales[0], lutIndexPoint = &lutIndex[0],
                 pbRGrayCoeffsTem = &RGrayCoeffsTem[0], pbGGrayCoeffsTem = &GGrayCoeffsTem[0], pbBGrayCoeffsTem = &BGrayCoeffsTem[0],
                 magnitudesPointTem = &magnitudesTem[0], pbrCoef_Cali_Red22bit = &Coef_Cali_Red22bit[0], pbrCoef_Cali_Green22bit = &Coef_Cali_Green22bit[0], pbrCoef_Cali_Blue22bit = &Coef_Cali_Blue22bit[0])
@@ -122,9 +122,12 @@ namespace Common.ImageQuality.CommonData
                     && colorTempComp.FineGrayInfo.RMeasure != null && colorTempComp.FineGrayInfo.RMeasure.Length != 0
                     && colorTempComp.FineGrayInfo.GMeasure != null && colorTempComp.FineGrayInfo.GMeasure.Length != 0
                     && colorTempComp.FineGrayInfo.BMeasure != null && colorTempComp.FineGrayInfo.BMeasure.Length != 0
-                    && colorTempComp.Blue_Lum_Target?.Length != 0
-                    && colorTempComp.Red_Lum_Target?.Length != 0
-                    && colorTempComp.Green_Lum_Target?.Length != 0
+                    && colorTempComp.FineGrayInfo.Blue_Lum_Target?.Length > 0
+                    && colorTempComp.FineGrayInfo.Red_Lum_Target?.Length > 0
+                    && colorTempComp.FineGrayInfo.Green_Lum_Target?.Length > 0
+                    && colorTempComp.FineGrayInfo.Coef_Cali_Red22bit?.Length > 0
+                    && colorTempComp.FineGrayInfo.Coef_Cali_Green22bit?.Length > 0
+                    && colorTempComp.FineGrayInfo.Coef_Cali_Blue22bit?.Length > 0
                     && colorTempComp.WhiteData != null && colorTempComp.WhiteData.Count > 0
                     && colorTempComp.ColorCoordinateSet?.Length != 0
                    ))
@@ -259,8 +262,8 @@ namespace Common.ImageQuality.CommonData
 
 
         /// <summary>
-        /// Parses one integer per line; any read or parse failure returns null instead of throwing,
-        /// which callers must check for.
+        /// Parses one integer per line; a read or parse failure throws InvalidDataException naming
+        /// the file, with the cause as its inner exception.
         /// </summary>
         private static int[] ReadDataFromFile(string filePath)
         {
@@ -270,15 +273,15 @@ namespace Common.ImageQuality.CommonData
                 int[] results = new int[rs.Length];
                 for (int i = 0; i < rs.Length; i++)
                 {
-                    // A blank line, including a trailing empty line, fails int.Parse and makes the
-                    // whole read return null.
+                    // A blank line, including a trailing empty line, fails int.Parse and fails the
+                    // whole read.
                     results[i] = int.Parse(rs[i]);
                 }
                 return results;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                return null;
+                throw new System.IO.InvalidDataException("Cannot read " + filePath, ex);
             }
         }
 

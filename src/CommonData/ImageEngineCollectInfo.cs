@@ -28,13 +28,13 @@ namespace Common.ImageQuality.CommonData
         /// </summary>
         public LEDBrightInfo LEDBrightInfo { get; set; }
         /// <summary>
-        /// Copies references, not deep copies, so the clone shares ColorGamutInfo, FineGrayInfo and
-        /// LEDBrightInfo with this instance. ImageQualityConfig is not copied and stays null in a
-        /// clone.
+        /// Copies references, not deep copies, so the clone shares ImageQualityConfig,
+        /// ColorGamutInfo, FineGrayInfo and LEDBrightInfo with this instance.
         /// </summary>
         public bool CopyTo(ImageEngineCollectInfo obj)
         {
             if (obj == null) return false;
+            obj.ImageQualityConfig = this.ImageQualityConfig;
             obj.ColorGamutInfo = this.ColorGamutInfo;
             obj.FineGrayInfo = FineGrayInfo;
             obj.LEDBrightInfo = this.LEDBrightInfo;

@@ -11,35 +11,35 @@ namespace Common.ImageQuality.CommonData
         /// </summary>
         public static bool ImageLuminanceIllegal(ImageEngineCollectInfo image)
         {
-            // Starts as valid; null image returns true, but a null LEDBrightInfo or color gamut
-            // returns false.
+            // Starts as valid; null image returns true, but a null LEDBrightInfo, color gamut or
+            // gamut point returns false.
             bool isImgaeValue = true;
             if (image != null)
             {
                 if (image.LEDBrightInfo == null) return false; 
-                // Only infinities are rejected; NaN passes these checks.
-                if (double.IsInfinity(image.LEDBrightInfo.MaxBrightness)
-                    || double.IsInfinity(image.LEDBrightInfo.PeakBrightness)
-                    || double.IsInfinity(image.LEDBrightInfo.AfterCorrectBrightness)
+                // Infinities and NaN are rejected.
+                if (double.IsInfinity(image.LEDBrightInfo.MaxBrightness) || double.IsNaN(image.LEDBrightInfo.MaxBrightness)
+                    || double.IsInfinity(image.LEDBrightInfo.PeakBrightness) || double.IsNaN(image.LEDBrightInfo.PeakBrightness)
+                    || double.IsInfinity(image.LEDBrightInfo.AfterCorrectBrightness) || double.IsNaN(image.LEDBrightInfo.AfterCorrectBrightness)
                     )
                 {
                     isImgaeValue = false;
                 }
-                if (double.IsInfinity(image.LEDBrightInfo.BeforeCorrectBrightness))
+                if (double.IsInfinity(image.LEDBrightInfo.BeforeCorrectBrightness) || double.IsNaN(image.LEDBrightInfo.BeforeCorrectBrightness))
                 {
                     isImgaeValue = false;
                 }
                 if (image.ColorGamutInfo==null || image.ColorGamutInfo.LEDColorGamnut == null) return false;
-                // Throws NullReferenceException if any of the four points is null, since Lum is
-                // read without a null check.
-                if (double.IsInfinity(image.ColorGamutInfo.LEDColorGamnut.RedPoint.Lum)
-                   || double.IsInfinity(image.ColorGamutInfo.LEDColorGamnut.GreenPoint.Lum)
-                   || double.IsInfinity(image.ColorGamutInfo.LEDColorGamnut.BluePoint.Lum)
+                if (image.ColorGamutInfo.LEDColorGamnut.RedPoint == null || image.ColorGamutInfo.LEDColorGamnut.GreenPoint == null
+                    || image.ColorGamutInfo.LEDColorGamnut.BluePoint == null || image.ColorGamutInfo.LEDColorGamnut.WhitePoint == null) return false;
+                if (double.IsInfinity(image.ColorGamutInfo.LEDColorGamnut.RedPoint.Lum) || double.IsNaN(image.ColorGamutInfo.LEDColorGamnut.RedPoint.Lum)
+                   || double.IsInfinity(image.ColorGamutInfo.LEDColorGamnut.GreenPoint.Lum) || double.IsNaN(image.ColorGamutInfo.LEDColorGamnut.GreenPoint.Lum)
+                   || double.IsInfinity(image.ColorGamutInfo.LEDColorGamnut.BluePoint.Lum) || double.IsNaN(image.ColorGamutInfo.LEDColorGamnut.BluePoint.Lum)
                    )
                 {
                     isImgaeValue = false;
                 }
-                if (double.IsInfinity(image.ColorGamutInfo.LEDColorGamnut.WhitePoint.Lum))
+                if (double.IsInfinity(image.ColorGamutInfo.LEDColorGamnut.WhitePoint.Lum) || double.IsNaN(image.ColorGamutInfo.LEDColorGamnut.WhitePoint.Lum))
                 {
                     isImgaeValue = false;
                 }

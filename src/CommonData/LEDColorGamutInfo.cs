@@ -36,8 +36,7 @@ namespace Common.ImageQuality.CommonData
         public string Version { get; set; }
 
         /// <summary>
-        /// Shallow: the two ColorGamut objects are shared, and IsOpen is not copied, so a clone
-        /// always starts with IsOpen false.
+        /// Deep: the two ColorGamut objects are cloned, and IsOpen is copied.
         /// </summary>
         public bool CopyTo(LEDColorGamutInfo obj)
         {
@@ -45,8 +44,9 @@ namespace Common.ImageQuality.CommonData
                 return false;
             // The cast is redundant since obj is already typed LEDColorGamutInfo.
             var dst = (LEDColorGamutInfo)obj;
-            dst.LEDColorGamnut = this.LEDColorGamnut;
-            dst.TargetColorGamnut = this.TargetColorGamnut;
+            dst.IsOpen = this.IsOpen;
+            dst.LEDColorGamnut = this.LEDColorGamnut?.Clone();
+            dst.TargetColorGamnut = this.TargetColorGamnut?.Clone();
             dst.Time = this.Time;
             dst.Version = this.Version;
             return true;
@@ -100,16 +100,16 @@ namespace Common.ImageQuality.CommonData
 
 
         /// <summary>
-        /// Copies the point references, so source and copy share OneColorPoint instances.
+        /// Clones the points, so source and copy share no OneColorPoint instance.
         /// </summary>
         public bool CopyTo(ColorGamut obj)
         {
             if (obj == null)
                 return false;
-            obj.RedPoint = RedPoint;
-            obj.GreenPoint = GreenPoint;
-            obj.BluePoint = BluePoint;
-            obj.WhitePoint = WhitePoint;
+            obj.RedPoint = RedPoint?.Clone();
+            obj.GreenPoint = GreenPoint?.Clone();
+            obj.BluePoint = BluePoint?.Clone();
+            obj.WhitePoint = WhitePoint?.Clone();
             obj.Name = Name;
             return true;
         }
