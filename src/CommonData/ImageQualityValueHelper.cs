@@ -13,7 +13,7 @@ namespace Common.ImageQuality.CommonData
         {
             // Starts as valid; null image returns true, but a null LEDBrightInfo, color gamut or
             // gamut point returns false.
-            bool isImgaeValue = true;
+            bool isImageValue = true;
             if (image != null)
             {
                 if (image.LEDBrightInfo == null) return false; 
@@ -23,11 +23,11 @@ namespace Common.ImageQuality.CommonData
                     || double.IsInfinity(image.LEDBrightInfo.AfterCorrectBrightness) || double.IsNaN(image.LEDBrightInfo.AfterCorrectBrightness)
                     )
                 {
-                    isImgaeValue = false;
+                    isImageValue = false;
                 }
                 if (double.IsInfinity(image.LEDBrightInfo.BeforeCorrectBrightness) || double.IsNaN(image.LEDBrightInfo.BeforeCorrectBrightness))
                 {
-                    isImgaeValue = false;
+                    isImageValue = false;
                 }
                 if (image.ColorGamutInfo==null || image.ColorGamutInfo.LEDColorGamnut == null) return false;
                 if (image.ColorGamutInfo.LEDColorGamnut.RedPoint == null || image.ColorGamutInfo.LEDColorGamnut.GreenPoint == null
@@ -37,14 +37,14 @@ namespace Common.ImageQuality.CommonData
                    || double.IsInfinity(image.ColorGamutInfo.LEDColorGamnut.BluePoint.Lum) || double.IsNaN(image.ColorGamutInfo.LEDColorGamnut.BluePoint.Lum)
                    )
                 {
-                    isImgaeValue = false;
+                    isImageValue = false;
                 }
                 if (double.IsInfinity(image.ColorGamutInfo.LEDColorGamnut.WhitePoint.Lum) || double.IsNaN(image.ColorGamutInfo.LEDColorGamnut.WhitePoint.Lum))
                 {
-                    isImgaeValue = false;
+                    isImageValue = false;
                 }
             }
-            return isImgaeValue;
+            return isImageValue;
         }
     }
 }
