@@ -72,12 +72,12 @@ namespace Common.ImageQuality.CommonData
                 pbRGrayCoeffsTem = &RGrayCoeffsTem[0], pbGGrayCoeffsTem = &GGrayCoeffsTem[0], pbBGrayCoeffsTem = &BGrayCoeffsTem[0],
                 magnitudesPointTem = &magnitudesTem[0], pbrCoef_Cali_Red22bit = &Coef_Cali_Red22bit[0], pbrCoef_Cali_Green22bit = &Coef_Cali_Green22bit[0], pbrCoef_Cali_Blue22bit = &Coef_Cali_Blue22bit[0])
             {
-                fixed (double* measus = &srcRMeasure[0], gMeasuPoint = &srcGMeasure[0], bMeasuPoint = &srcBMeasure[0],
+                fixed (double* rMeasuPoint = &srcRMeasure[0], gMeasuPoint = &srcGMeasure[0], bMeasuPoint = &srcBMeasure[0],
                     Red_Lum_TargetPoint = &Red_Lum_Target[0], Green_Lum_TargetPoint = &Green_Lum_Target[0], Blue_Lum_TargetPoint = &Blue_Lum_Target[0])
                 {
                     // Only the gray count is passed; the native side must read that many entries
                     // from grayScalesPoint and the measure buffers.
-                    FineGrayDLL.LLC_Cali(grayScalesPoint, lutIndexPoint, measus, gMeasuPoint, bMeasuPoint, grayArray.Length,
+                    FineGrayDLL.LLC_Cali(grayScalesPoint, lutIndexPoint, rMeasuPoint, gMeasuPoint, bMeasuPoint, grayArray.Length,
                     pbRGrayCoeffsTem, pbGGrayCoeffsTem, pbBGrayCoeffsTem,
                     magnitudesPointTem, pbrCoef_Cali_Red22bit, pbrCoef_Cali_Green22bit, pbrCoef_Cali_Blue22bit,
                     Red_Lum_TargetPoint, Green_Lum_TargetPoint, Blue_Lum_TargetPoint);
@@ -223,14 +223,14 @@ namespace Common.ImageQuality.CommonData
                 magnitudesPointTem = &magnitudesTem[0], pbrCoef_Cali_Red22bit = &Coef_Cali_Red22bit[0], pbrCoef_Cali_Green22bit = &Coef_Cali_Green22bit[0], pbrCoef_Cali_Blue22bit = &Coef_Cali_Blue22bit[0],
                 caliLengthTemPoint = &colTempCompCaliLengthTem[0])
             {
-                fixed (double* measus = &srcRMeasure[0], gMeasuPoint = &srcGMeasure[0], bMeasuPoint = &srcBMeasure[0], wNuneaPoint = &whiteData[0],
+                fixed (double* rMeasuPoint = &srcRMeasure[0], gMeasuPoint = &srcGMeasure[0], bMeasuPoint = &srcBMeasure[0], whiteDataPoint = &whiteData[0],
                     Red_Lum_TargetPoint = &Red_Lum_Target[0], Green_Lum_TargetPoint = &Green_Lum_Target[0], Blue_Lum_TargetPoint = &Blue_Lum_Target[0])
                 {
                     // ColorCoordinateSet is passed as a managed array, unlike the pinned pointers
                     // beside it.
-                    FineGrayDLL.LLC_ColTemCom(grayScalesPoint, lutIndexPoint, measus, gMeasuPoint, bMeasuPoint, grayArray.Length,
+                    FineGrayDLL.LLC_ColTemCom(grayScalesPoint, lutIndexPoint, rMeasuPoint, gMeasuPoint, bMeasuPoint, grayArray.Length,
                         isFullGrayAdjust, isDefCaliRanges, newCaliRanges, isCaliColCoor, ColorCoordinateSet,
-                        allowedErrorTemperature, localAdjustStep, wNuneaPoint, pbRGrayCoeffsTem, pbGGrayCoeffsTem, pbBGrayCoeffsTem,
+                        allowedErrorTemperature, localAdjustStep, whiteDataPoint, pbRGrayCoeffsTem, pbGGrayCoeffsTem, pbBGrayCoeffsTem,
                         pbrCoef_Cali_Red22bit, pbrCoef_Cali_Green22bit, pbrCoef_Cali_Blue22bit, magnitudesPointTem,
                         Red_Lum_TargetPoint, Green_Lum_TargetPoint, Blue_Lum_TargetPoint, caliLengthTemPoint, colTempCompCaliNumTem);
                 }
