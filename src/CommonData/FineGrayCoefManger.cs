@@ -61,14 +61,12 @@ namespace Common.ImageQuality.CommonData
                 srcBMeasure[i * 3 + 2] = lEDFineGrayInfo.BMeasure[i].Lum;
             }
 
-            //1.Read the content of ×××\LUT_INDEX.txt and store it as an INT array
+            // Read LUT_INDEX.txt from the GrayGamma folder as an int array.
             int[] lutIndex = ReadDataFromFile(System.IO.Path.Combine(Nova.DMLayer.Common.ApplicationConstants.GrayGammaFilePath, "LUT_INDEX.txt"));
-            //2.Assign gray scales
-            int[] grayScales = grayArray;
 
             // The arrays are pinned so the native code gets stable addresses. Taking &array[0]
             // throws if lutIndex is empty.
-            fixed (int* grayScalesPoint = &grayScales[0], lutIndexPoint = &lutIndex[0],
+            fixed (int* grayScalesPoint = &grayArray[0], lutIndexPoint = &lutIndex[0],
                 pbRGrayCoeffsTem = &RGrayCoeffsTem[0], pbGGrayCoeffsTem = &GGrayCoeffsTem[0], pbBGrayCoeffsTem = &BGrayCoeffsTem[0],
                 magnitudesPointTem = &magnitudesTem[0], pbrCoef_Cali_Red22bit = &Coef_Cali_Red22bit[0], pbrCoef_Cali_Green22bit = &Coef_Cali_Green22bit[0], pbrCoef_Cali_Blue22bit = &Coef_Cali_Blue22bit[0])
             {
@@ -160,13 +158,13 @@ namespace Common.ImageQuality.CommonData
             // arrays in FineGrayInfo throw IndexOutOfRangeException.
             for (int i = 0; i < magnitudesTem.Length; i++)
             {
-                magnitudesTem[i] = (int)colorTempComp.FineGrayInfo.Magnitudes[i];
+                magnitudesTem[i] = colorTempComp.FineGrayInfo.Magnitudes[i];
             }
             for (int i = 0; i < 2048; i++)
             {
-                RGrayCoeffsTem[i] = (byte)colorTempComp.FineGrayInfo.RGrayCoeffs[i];
-                GGrayCoeffsTem[i] = (byte)colorTempComp.FineGrayInfo.GGrayCoeffs[i];
-                BGrayCoeffsTem[i] = (byte)colorTempComp.FineGrayInfo.BGrayCoeffs[i];
+                RGrayCoeffsTem[i] = colorTempComp.FineGrayInfo.RGrayCoeffs[i];
+                GGrayCoeffsTem[i] = colorTempComp.FineGrayInfo.GGrayCoeffs[i];
+                BGrayCoeffsTem[i] = colorTempComp.FineGrayInfo.BGrayCoeffs[i];
             }
             for (int i = 0; i < colorTempComp.FineGrayInfo.RMeasure.Length; i++)
             {
@@ -188,28 +186,19 @@ namespace Common.ImageQuality.CommonData
             }
 
 
-            //1.Read the content of ×××\LUT_INDEX.txt and store it as an INT array
+            // Read LUT_INDEX.txt from the GrayGamma folder as an int array.
             int[] lutIndex = ReadDataFromFile(System.IO.Path.Combine(Nova.DMLayer.Common.ApplicationConstants.GrayGammaFilePath, "LUT_INDEX.txt"));
 
             // The native interface takes these switches as 0 or 1 ints, not bools.
             int isFullGrayAdjust = colorTempComp.FullGrayColorTempSwitch ? 1 : 0;
             int isDefCaliRanges = colorTempComp.CustomCaliRangeSwitch ? 1 : 0;
-            int newCaliRanges = colorTempComp.CustomCaliRangeSet;
             int isCaliColCoor = colorTempComp.CustomColorCoordinate ? 1 : 0;
-            double[] ColorCoordinateSet = colorTempComp.ColorCoordinateSet;
-            int allowedErrorTemperature = colorTempComp.AllowedErrorTemperature;
-            double localAdjustStep = colorTempComp.CaliStep;
             // WhiteData is flattened the same way as the channel measures: X, Y, Lum per point.
             double[] whiteData = new double[colorTempComp.WhiteData.Count * 3];
-
-
-            //2.Assign gray scales
-            int[] grayScales = grayArray;
 
             // CaliLength goes in a one-element array so the native code can write an updated value
             // back through the pointer; it is copied back to colorTempComp after the call.
             int[] colTempCompCaliLengthTem = { colorTempComp.CaliLength };
-            int colTempCompCaliNumTem = colorTempComp.Cali_Num;
 
             for (int i = 0; i < colorTempComp.WhiteData.Count; i++)
             {
@@ -218,7 +207,7 @@ namespace Common.ImageQuality.CommonData
                 whiteData[i * 3 + 2] = colorTempComp.WhiteData[i].Lum;
             }
 
-            fixed (int* grayScalesPoint = &grayScales[0], lutIndexPoint = &lutIndex[0],
+            fixed (int* grayScalesPoint = &grayArray[0], lutIndexPoint = &lutIndex[0],
                 pbRGrayCoeffsTem = &RGrayCoeffsTem[0], pbGGrayCoeffsTem = &GGrayCoeffsTem[0], pbBGrayCoeffsTem = &BGrayCoeffsTem[0],
                 magnitudesPointTem = &magnitudesTem[0], pbrCoef_Cali_Red22bit = &Coef_Cali_Red22bit[0], pbrCoef_Cali_Green22bit = &Coef_Cali_Green22bit[0], pbrCoef_Cali_Blue22bit = &Coef_Cali_Blue22bit[0],
                 caliLengthTemPoint = &colTempCompCaliLengthTem[0])
@@ -229,10 +218,10 @@ namespace Common.ImageQuality.CommonData
                     // ColorCoordinateSet is passed as a managed array, unlike the pinned pointers
                     // beside it.
                     FineGrayDLL.LLC_ColTemCom(grayScalesPoint, lutIndexPoint, rMeasuPoint, gMeasuPoint, bMeasuPoint, grayArray.Length,
-                        isFullGrayAdjust, isDefCaliRanges, newCaliRanges, isCaliColCoor, ColorCoordinateSet,
-                        allowedErrorTemperature, localAdjustStep, whiteDataPoint, pbRGrayCoeffsTem, pbGGrayCoeffsTem, pbBGrayCoeffsTem,
+                        isFullGrayAdjust, isDefCaliRanges, colorTempComp.CustomCaliRangeSet, isCaliColCoor, colorTempComp.ColorCoordinateSet,
+                        colorTempComp.AllowedErrorTemperature, colorTempComp.CaliStep, whiteDataPoint, pbRGrayCoeffsTem, pbGGrayCoeffsTem, pbBGrayCoeffsTem,
                         pbrCoef_Cali_Red22bit, pbrCoef_Cali_Green22bit, pbrCoef_Cali_Blue22bit, magnitudesPointTem,
-                        Red_Lum_TargetPoint, Green_Lum_TargetPoint, Blue_Lum_TargetPoint, caliLengthTemPoint, colTempCompCaliNumTem);
+                        Red_Lum_TargetPoint, Green_Lum_TargetPoint, Blue_Lum_TargetPoint, caliLengthTemPoint, colorTempComp.Cali_Num);
                 }
             }
             colorTempComp.FineGrayInfo.RGrayCoeffs = new byte[2048];
