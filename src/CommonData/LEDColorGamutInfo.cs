@@ -42,13 +42,11 @@ namespace Common.ImageQuality.CommonData
         {
             if (obj == null)
                 return false;
-            // The cast is redundant since obj is already typed LEDColorGamutInfo.
-            var dst = (LEDColorGamutInfo)obj;
-            dst.IsOpen = this.IsOpen;
-            dst.LEDColorGamnut = this.LEDColorGamnut?.Clone();
-            dst.TargetColorGamnut = this.TargetColorGamnut?.Clone();
-            dst.Time = this.Time;
-            dst.Version = this.Version;
+            obj.IsOpen = this.IsOpen;
+            obj.LEDColorGamnut = this.LEDColorGamnut?.Clone();
+            obj.TargetColorGamnut = this.TargetColorGamnut?.Clone();
+            obj.Time = this.Time;
+            obj.Version = this.Version;
             return true;
         }
         public LEDColorGamutInfo Clone()

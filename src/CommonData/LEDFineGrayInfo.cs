@@ -78,81 +78,80 @@ namespace Common.ImageQuality.CommonData
         {
             if (obj == null)
                 return false;
-            LEDFineGrayInfo dst = (LEDFineGrayInfo)obj;
             if (RGrayCoeffs != null && RGrayCoeffs.Length>0)
             {
-                dst.RGrayCoeffs = new byte[RGrayCoeffs.Length];
-                Array.Copy(RGrayCoeffs, dst.RGrayCoeffs, RGrayCoeffs.Length);
+                obj.RGrayCoeffs = new byte[RGrayCoeffs.Length];
+                Array.Copy(RGrayCoeffs, obj.RGrayCoeffs, RGrayCoeffs.Length);
             }
             if (GGrayCoeffs != null && GGrayCoeffs.Length > 0)
             {
-                dst.GGrayCoeffs = new byte[GGrayCoeffs.Length];
-                Array.Copy(GGrayCoeffs, dst.GGrayCoeffs, GGrayCoeffs.Length);
+                obj.GGrayCoeffs = new byte[GGrayCoeffs.Length];
+                Array.Copy(GGrayCoeffs, obj.GGrayCoeffs, GGrayCoeffs.Length);
             }
             if (BGrayCoeffs != null && BGrayCoeffs.Length > 0)
             {
-                dst.BGrayCoeffs = new byte[BGrayCoeffs.Length];
-                Array.Copy(BGrayCoeffs, dst.BGrayCoeffs, BGrayCoeffs.Length);
+                obj.BGrayCoeffs = new byte[BGrayCoeffs.Length];
+                Array.Copy(BGrayCoeffs, obj.BGrayCoeffs, BGrayCoeffs.Length);
             }
             if (Magnitudes != null && Magnitudes.Length > 0)
             {
-                dst.Magnitudes = new byte[Magnitudes.Length];
-                Array.Copy(Magnitudes, dst.Magnitudes, Magnitudes.Length);
+                obj.Magnitudes = new byte[Magnitudes.Length];
+                Array.Copy(Magnitudes, obj.Magnitudes, Magnitudes.Length);
             }
             if (RMeasure != null && RMeasure.Length > 0)
             {
-                dst.RMeasure = new MeasureInfo[RMeasure.Length];
+                obj.RMeasure = new MeasureInfo[RMeasure.Length];
                 for (int i = 0; i < RMeasure.Length; i++)
                 {
                     // A null element in the measure arrays makes this throw.
-                    dst.RMeasure[i] = RMeasure[i].Clone();
+                    obj.RMeasure[i] = RMeasure[i].Clone();
                 }
             }
             if (GMeasure != null && GMeasure.Length > 0)
             {
-                dst.GMeasure = new MeasureInfo[GMeasure.Length];
+                obj.GMeasure = new MeasureInfo[GMeasure.Length];
                 for (int i = 0; i < GMeasure.Length; i++)
                 {
-                    dst.GMeasure[i] = GMeasure[i].Clone();
+                    obj.GMeasure[i] = GMeasure[i].Clone();
                 }
             }
             if (BMeasure != null && BMeasure.Length > 0)
             {
-                dst.BMeasure = new MeasureInfo[BMeasure.Length];
+                obj.BMeasure = new MeasureInfo[BMeasure.Length];
                 for (int i = 0; i < BMeasure.Length; i++)
                 {
-                    dst.BMeasure[i] = BMeasure[i].Clone();
+                    obj.BMeasure[i] = BMeasure[i].Clone();
                 }
             }
             if (Coef_Cali_Red22bit != null && Coef_Cali_Red22bit.Length > 0)
             {
-                dst.Coef_Cali_Red22bit = new int[Coef_Cali_Red22bit.Length];
-                Array.Copy(Coef_Cali_Red22bit, dst.Coef_Cali_Red22bit, Coef_Cali_Red22bit.Length);
+                obj.Coef_Cali_Red22bit = new int[Coef_Cali_Red22bit.Length];
+                Array.Copy(Coef_Cali_Red22bit, obj.Coef_Cali_Red22bit, Coef_Cali_Red22bit.Length);
             }
             if (Coef_Cali_Green22bit != null && Coef_Cali_Green22bit.Length > 0)
             {
-                dst.Coef_Cali_Green22bit = new int[Coef_Cali_Green22bit.Length];
-                Array.Copy(Coef_Cali_Green22bit, dst.Coef_Cali_Green22bit, Coef_Cali_Green22bit.Length);
+                obj.Coef_Cali_Green22bit = new int[Coef_Cali_Green22bit.Length];
+                Array.Copy(Coef_Cali_Green22bit, obj.Coef_Cali_Green22bit, Coef_Cali_Green22bit.Length);
             }
             if (Coef_Cali_Blue22bit != null && Coef_Cali_Blue22bit.Length > 0)
             {
-                dst.Coef_Cali_Blue22bit = new int[Coef_Cali_Blue22bit.Length];
-                Array.Copy(Coef_Cali_Blue22bit, dst.Coef_Cali_Blue22bit, Coef_Cali_Blue22bit.Length);
+                obj.Coef_Cali_Blue22bit = new int[Coef_Cali_Blue22bit.Length];
+                Array.Copy(Coef_Cali_Blue22bit, obj.Coef_Cali_Blue22bit, Coef_Cali_Blue22bit.Length);
             }
             if (Red_Lum_Target != null && Red_Lum_Target.Length > 0)
             {
-                dst.Red_Lum_Target = new double[Red_Lum_Target.Length];
-                Array.Copy(Red_Lum_Target, dst.Red_Lum_Target, Red_Lum_Target.Length);
+                obj.Red_Lum_Target = new double[Red_Lum_Target.Length];
+                Array.Copy(Red_Lum_Target, obj.Red_Lum_Target, Red_Lum_Target.Length);
             }
             if (Green_Lum_Target != null && Green_Lum_Target.Length > 0)
             {
-                dst.Green_Lum_Target = new double[Green_Lum_Target.Length];
-                Array.Copy(Green_Lum_Target, dst.Green_Lum_Target, Green_Lum_Target.Length);
+                obj.Green_Lum_Target = new double[Green_Lum_Target.Length];
+                Array.Copy(Green_Lum_Target, obj.Green_Lum_Target, Green_Lum_Target.Length);
             }
             if (Blue_Lum_Target != null && Blue_Lum_Target.Length > 0)
             {
-                dst.Blue_Lum_Target = new double[Blue_Lum_Target.Length];
-                Array.Copy(Blue_Lum_Target, dst.Blue_Lum_Target, Blue_Lum_Target.Length);
+                obj.Blue_Lum_Target = new double[Blue_Lum_Target.Length];
+                Array.Copy(Blue_Lum_Target, obj.Blue_Lum_Target, Blue_Lum_Target.Length);
             }
             return true;
         }
